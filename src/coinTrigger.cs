@@ -49,12 +49,9 @@ public class coinTrigger : MonoBehaviour
 
     private void OnTriggerEnter(Collider col)
     {
-        // This is set before the tag check, so any collider entering turns on passenger handling.
-        // Nothing resets it.
-        goFrwd = true;
-        
         if (col.tag == "Player")
         {
+            goFrwd = true;
             humans1.GetComponent<Animation>().Play();
             stopIn.GetComponent<AudioSource>().Play();
             humans.GetComponent<Animation>().Play();

@@ -34,11 +34,8 @@ public class coinTrigger2 : MonoBehaviour {
 	}
 	void OnTriggerEnter (Collider col)
 	{
-		// Set before the tag check, so any collider entering enables passenger handling on the
-		// next Update.
-		goFrwd = true;
-
 		if (col.tag == "Player") {
+			goFrwd = true;
 			stopIn.GetComponent<AudioSource> ().Play ();
 			humans.GetComponent<Animation> ().Play ();
 			Player.transform.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationZ;

@@ -17,6 +17,7 @@ public class StopTests {
 		Seconds (1);
 		Assert.False (scene.sound.isPlaying);
 		Assert.All (scene.buses, b => Assert.Equal (RigidbodyConstraints.None, b.constraints));
+		Assert.False (stop.passengerHandle.enabled || stop.passengerHandle1.enabled);
 		scene.Enter ("Player");
 		Seconds (8);
 		Assert.True (scene.sound.isPlaying && stop.humans.GetComponent<Animation> ().isPlaying && stop.humans1.GetComponent<Animation> ().isPlaying);
@@ -34,9 +35,9 @@ public class StopTests {
 		var stop = scene.stop2;
 		var player = stop.Player.GetComponent<Rigidbody> ();
 		Seconds (1);
-		Assert.False (stop.passengerHandle.enabled);
 		scene.Enter ("Untagged");
 		Seconds (1);
+		Assert.False (stop.passengerHandle.enabled);
 		Assert.Equal (RigidbodyConstraints.None, player.constraints);
 		scene.Enter ("Player");
 		Seconds (8);
